@@ -1,0 +1,159 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class AIScript : MonoBehaviour
+{
+	public object dScript;
+
+	public int ability;
+
+	public float targetX = UnityEngine.Random.Range(6.5f * -1, 6.5f);
+
+	public int skip = 1;
+
+	public int xpos = 0;
+
+	public int rad = 0;
+
+	public int Player1Reach = 0;
+
+	public int Player2Reach = 0;
+
+	public int Player1Score = 0;
+
+	public int Player2Score = 0;
+
+	public int levelnumber = 1;
+
+	/// <summary>
+	/// Runs every frame, but only moves or drops while DropScript.currentPlayer is 1, the
+	/// computer's side.
+	/// </summary>
+	public void Update()
+	{
+		AIScript aIScript = this;
+		int num = DropScript.turnChange2;
+		if (num == 1)
+		{
+			DropScript.turnChange2 = 0;
+			// skip flips on every turn change, so a new target is picked only on every second
+			// drop, once per full round.
+			if (skip == 0)
+			{
+				targetX = aIScript.AImove(levelnumber);
+				DropScript.forceDrop = 0;
+				skip = 1;
+			}
+			else
+			{
+				skip = 0;
+			}
+		}
+		// An exact float comparison works here because the final step below snaps x exactly onto
+		// targetX.
+		if (base.transform.position.x == targetX && DropScript.currentPlayer == 1)
+		{
+			DropScript.forceDrop = 1;
+			return;
+		}
+		DropScript.forceDrop = 0;
+		if (DropScript.currentPlayer == 1)
+		{
+			float num2 = targetX - base.transform.position.x;
+			// ability is a speed in units per second. For example, ability 5 at 0.02 s per frame
+			// moves 0.1 units per frame.
+			if (Mathf.Abs(num2) > (float)ability * Time.deltaTime)
+			{
+				if (num2 > 0f)
+				{
+					float x = base.transform.position.x + (float)ability * Time.deltaTime;
+					Vector3 position = base.transform.position;
+					position.x = x;
+					base.transform.position = position;
+				}
+				else
+				{
+					float x2 = base.transform.position.x - (float)ability * Time.deltaTime;
+					Vector3 position2 = base.transform.position;
+					position2.x = x2;
+					base.transform.position = position2;
+				}
+			}
+			else
+			{
+				// When within one step of the target, snap to it so the equality check above can
+				// start the drop.
+				float x3 = targetX;
+				Vector3 position3 = base.transform.position;
+				position3.x = x3;
+				base.transform.position = position3;
+			}
+		}
+	}
+
+	/// <summary>
+	/// Picks the x to move to from the level and both scores. It returns an int, so targets after
+	/// the first are whole numbers.
+	/// </summary>
+	public int AImove(object level)
+	{
+		float num = 1.6f;
+		float num2 = 2.5f;
+		int result = 0;
+		int num3 = 0;
+		int num4 = 0;
+		// YOU CAN CHANGE THE ODDS BELOW
+		int num5 = UnityEngine.Random.Range(1, 5);
+		object obj = level;
+		if (RuntimeServices.EqualityOperator(obj, 1))
+		{
+			// The cast truncates: 1.6 becomes 1 and 2.5 becomes 2, so level 1 aims around x 1 with
+			// radius 2.
+			xpos = (int)num;
+			rad = (int)num2;
+			Player1Reach = 0;
+			Player2Reach = 0;
+		} else if (RuntimeServices.EqualityOperator(obj, 2))
+		{
+			xpos = 0;
+			rad = 0;
+			Player1Reach = 0;
+			Player2Reach = 0;
+		}
+		else if (RuntimeServices.EqualityOperator(obj, 3))
+		{
+			xpos = 0;
+			rad = 0;
+			Player1Reach = 0;
+			Player2Reach = 0;
+		}
+		Player1Score = ScoreZoneScript.p1score;
+		Player2Score = ScoreZoneScript.p2score;
+		// The range used depends on whether player 1 is behind player 2.
+		if (Player1Score < Player2Score)
+		{
+			num3 = UnityEngine.Random.Range(xpos - rad - UnityEngine.Random.Range(1, 10) / 10, xpos + rad + UnityEngine.Random.Range(1, 20) / 10);
+			num4 = UnityEngine.Random.Range(Player1Reach - UnityEngine.Random.Range(1, 10) / 10, Player1Reach + UnityEngine.Random.Range(1, 20) / 10);
+		}
+		else
+		{
+			num3 = UnityEngine.Random.Range(xpos - rad + UnityEngine.Random.Range(1, 10) / 10, xpos + rad - UnityEngine.Random.Range(1, 10) / 10);
+			num4 = UnityEngine.Random.Range(Player2Reach + UnityEngine.Random.Range(1, 10) / 10, Player2Reach - UnityEngine.Random.Range(1, 10) / 10);
+		}
+		if (num5 > 5)
+		{
+			result = num4;
+		}
+		else
+		{
+			result = num3;
+		}
+		return result;
+	}
+
+	public void Main()
+	{
+	}
+}
