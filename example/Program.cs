@@ -1,6 +1,7 @@
 // Does the engine's part for the game's scripts: builds the scene they expect (blank
 // placeholders, no art), reads one command a line, runs frames and shows the screen.
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Text;
@@ -14,18 +15,19 @@ public static class Program
 		+ " o_1 p_2 r_2 T_1 w_2 y_2 E_1 i_1 t_1 x_1 C_1 d_1 e_6 i_2 r_3 s_1 t_2").Split(' ')
 		.Select(name => name.Contains('_') ? "Trim_Char_" + name + "_1" : name).ToArray();
 
-	// Loads the scene as a new start of the game does: the scripts' statics back to their
-	// declared values, the engine's state back to its start. Returns Main Camera.
+	// The scripts' statics as a new start of the game has them, read at the first Build.
+	static Dictionary<FieldInfo, object> declared;
+
+	// Loads the scene as a new start of the game does: the engine's state and the scripts'
+	// statics back to their start. Returns Main Camera.
 	public static GameObject Build()
 	{
 		Engine.Reset();
-		foreach (Type type in typeof(GUIScript).Assembly.GetTypes())
+		declared ??= typeof(GUIScript).Assembly.GetTypes().SelectMany(type => type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+			.ToDictionary(field => field, field => field.GetValue(null));
+		foreach (var field in declared)
 		{
-			foreach (FieldInfo field in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-			{
-				field.SetValue(null, field.FieldType.IsValueType ? Activator.CreateInstance(field.FieldType) : null);
-			}
-			type.TypeInitializer?.Invoke(null, null);
+			field.Key.SetValue(null, field.Value);
 		}
 		var camera = new GameObject("Main Camera");
 		var gui = camera.AddComponent<GUIScript>();
