@@ -641,7 +641,7 @@ public class GUIScript : MonoBehaviour{
 		// game over labels. They are read before GlobalReset so the displayed scores come from the
 		// finished match.
 		p1s=ScoreZoneScript.p1score + ScoreZoneScript.p1score_r;
-		p2s=ScoreZoneScript.p2score + ScoreZoneScript.p1score_r;
+		p2s=ScoreZoneScript.p2score + ScoreZoneScript.p2score_r;
 		Screen.showCursor=true;
 		// These names must match the names given to the instances when a match starts, because
 		// GameObject.Find locates them only by name.
