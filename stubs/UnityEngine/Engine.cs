@@ -187,7 +187,7 @@ namespace UnityEngine
 
 		public static string tooltip = "";
 
-		// What was drawn in the last frame, a line each.
+		// What was drawn in the last frame, a line each; "invisible" when drawn with alpha 0.
 		public static List<string> drawn = new List<string>();
 
 		public static bool Button(Rect position, string text)
@@ -197,7 +197,7 @@ namespace UnityEngine
 
 		public static bool Button(Rect position, GUIContent content)
 		{
-			drawn.Add("button " + content.text + " " + position);
+			drawn.Add("button " + content.text + " " + position + Seen());
 			bool over = position.Contains(Input.mousePosition);
 			if (over && content.tooltip != "")
 			{
@@ -208,7 +208,9 @@ namespace UnityEngine
 
 		public static void Label(Rect position, string text)
 		{
-			drawn.Add("label " + text + " " + position);
+			drawn.Add("label " + text + " " + position + Seen());
 		}
+
+		static string Seen() => color.a == 0 ? " invisible" : "";
 	}
 }
