@@ -47,8 +47,8 @@ public class GUIScript : MonoBehaviour{
 
 		// SETS INVISIBLE THE LABELS OF THE START SCREEN
 		Color col=GUI.color;
-        // With alpha set to 0, every control drawn later in this pass uses a transparent colour.
-        // Buttons still react to clicks even when transparent.
+        // With alpha set to 0, the buttons drawn later in this pass are transparent over the title
+        // letters. Buttons still react to clicks even when transparent.
         col.a=0.0f;
         GUI.color=col;
         // OnGUI can run several times per frame, so these lookups repeat on every call.
@@ -95,8 +95,13 @@ public class GUIScript : MonoBehaviour{
 			// GAME STATE 2 is the game over screen which shows the scores of both players
 
 			else if(gameState==2){
+				// The scores are drawn opaque; the buttons below stay transparent.
+				col.a=1.0f;
+				GUI.color=col;
     	  		GUI.Label(new Rect(Screen.width/2-40, Screen.height/2- 80, 80, 20),"Player 1: "+(p1s).ToString());
     	  		GUI.Label(new Rect(Screen.width/2-40, Screen.height/2- 60, 80, 20),"Player 2: "+(p2s).ToString());
+				col.a=0.0f;
+				GUI.color=col;
 			}
 
 			// The same names are listed again in GlobalReset, which shows them again. Both lists
@@ -401,6 +406,9 @@ public class GUIScript : MonoBehaviour{
 
 		}
 
+		// Opaque again for the GUI that other scripts draw after this pass.
+		col.a=1.0f;
+		GUI.color=col;
 	}
 
 

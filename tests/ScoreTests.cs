@@ -67,8 +67,8 @@ public class ScoreTests : Play
 	{
 		EndMatch();
 		string screen = Run("wait 1");
-		Assert.Contains("label Player 1: 5", screen);
-		Assert.Contains("label Player 2: 2", screen);
+		Assert.Contains("label Player 1: 5 (360, 220, 80, 20)\n", screen);
+		Assert.Contains("label Player 2: 2 (360, 240, 80, 20)\n", screen);
 		Assert.EndsWith("cursor shown\n", screen);
 		Assert.Equal(1, GUIScript.gameState);
 		Run("click 10 10");
@@ -80,9 +80,7 @@ public class ScoreTests : Play
 	{
 		EndMatch();
 		string screen = Run("wait 1", "click 10 10", "wait 10");
-		Assert.Contains("label Player 1: 5", screen);
-		Assert.Contains("label Player 2: 2", screen);
-		Assert.Contains("button 1 Player", screen);
+		Assert.Contains("label Player 1: 5 (360, 220, 80, 20)\nlabel Player 2: 2 (360, 240, 80, 20)\nbutton 1 Player (333, 273.97, 200, 40) invisible", screen);
 		Assert.Contains("titles shown: 44 of 58", screen);
 		Assert.DoesNotContain("text t", screen);
 		Assert.All(new[] { "d1", "d2", "t1", "t2", "score" }, name => Assert.Null(GameObject.Find(name)));
