@@ -50,18 +50,17 @@ public class ScoreZoneRectScript : MonoBehaviour
 		var p2count = 0;
 		foreach (var ua in p1Obj)
 		{
-			// sizeX / 2 is integer division: sizeX 5 gives 2, not 2.5, so odd sizes shrink the
-			// counted area by half a unit each side. The same holds for sizeY, default 5.
-			if (ua.transform.position.x < posX + sizeX / 2)
+			// Half the size each side of centre, as the zone is drawn: sizeY 5 gives 2.5.
+			if (ua.transform.position.x < posX + sizeX / 2f)
 			{
 				// All four bounds are strict, so pieces lying exactly on an edge are excluded.
-				if (ua.transform.position.x > posX - sizeX / 2)
+				if (ua.transform.position.x > posX - sizeX / 2f)
 				{
 					// Rotation set in Start is not used here; the count is always an axis-aligned
 					// box in world x and y.
-					if (ua.transform.position.y < posY + sizeY / 2)
+					if (ua.transform.position.y < posY + sizeY / 2f)
 					{
-						if (ua.transform.position.y > posY - sizeY / 2)
+						if (ua.transform.position.y > posY - sizeY / 2f)
 						{
 							p1count++;
 						}
@@ -71,13 +70,13 @@ public class ScoreZoneRectScript : MonoBehaviour
 		}
 		foreach (var ub in p2Obj)
 		{
-			if (ub.transform.position.x < posX + sizeX / 2)
+			if (ub.transform.position.x < posX + sizeX / 2f)
 			{
-				if (ub.transform.position.x > posX - sizeX / 2)
+				if (ub.transform.position.x > posX - sizeX / 2f)
 				{
-					if (ub.transform.position.y < posY + sizeY / 2)
+					if (ub.transform.position.y < posY + sizeY / 2f)
 					{
-						if (ub.transform.position.y > posY - sizeY / 2)
+						if (ub.transform.position.y > posY - sizeY / 2f)
 						{
 							p2count++;
 						}

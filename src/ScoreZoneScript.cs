@@ -141,16 +141,15 @@ public class ScoreZoneScript : MonoBehaviour
 		var p2count = 0;
 		foreach (var ua in (GameObject[])p1cubes)
 		{
-			// Integer halves as in the other rectangle: size 5 gives 2 each side of centre, strict
-			// on all edges.
-			if (ua.transform.position.x < posX + sizeX / 2 && ua.transform.position.x > posX - sizeX / 2 && ua.transform.position.y < posY + sizeY / 2 && ua.transform.position.y > posY - sizeY / 2)
+			// Half the size each side of centre, as the zone is drawn; strict on all edges.
+			if (ua.transform.position.x < posX + sizeX / 2f && ua.transform.position.x > posX - sizeX / 2f && ua.transform.position.y < posY + sizeY / 2f && ua.transform.position.y > posY - sizeY / 2f)
 			{
 				p1count++;
 			}
 		}
 		foreach (var ub in (GameObject[])p2cubes)
 		{
-			if (ub.transform.position.x < posX + sizeX / 2 && ub.transform.position.x > posX - sizeX / 2 && ub.transform.position.y < posY + sizeY / 2 && ub.transform.position.y > posY - sizeY / 2)
+			if (ub.transform.position.x < posX + sizeX / 2f && ub.transform.position.x > posX - sizeX / 2f && ub.transform.position.y < posY + sizeY / 2f && ub.transform.position.y > posY - sizeY / 2f)
 			{
 				p2count++;
 			}

@@ -17,12 +17,12 @@ public class ScoreTests : Play
 		Assert.Equal((3, 1, 1, 0), (ScoreZoneScript.p1score, ScoreZoneScript.p1score_r, ScoreZoneScript.p2score, ScoreZoneScript.p2score_r));
 	}
 
-	// Strict edges, and integer halves of the rectangle's size: 13 +- 2, not 2.5.
+	// Strict edges, at half the rectangle's size each side, as drawn: 13 +- 2.5, not 2.
 	[Theory]
 	[InlineData(9.9f, 13, 1, 0)]
 	[InlineData(10, 13, 0, 0)]
-	[InlineData(0, 11, 0, 1)]
-	[InlineData(0, 15.2f, 0, 1)]
+	[InlineData(0, 11, 1, 1)]
+	[InlineData(0, 15.2f, 1, 1)]
 	[InlineData(1.6f, 16.4f, 0, 1)]
 	[InlineData(1.6f, 16.5f, 0, 0)]
 	public void TheScoreZonesCountOnlyCubesStrictlyInside(float x, float y, int inRectangle, int inCircle)
@@ -45,7 +45,7 @@ public class ScoreTests : Play
 		Place("P2", -2, 7);
 		Place("P2", 0, 12.4f);
 		Run("wait 1");
-		Assert.Equal((1, 0), (rectangle.p1score, rectangle.p2score));
+		Assert.Equal((1, 1), (rectangle.p1score, rectangle.p2score));
 		Assert.Equal((0, 1), (circle.p1score, circle.p2score));
 	}
 
