@@ -9,7 +9,7 @@ public class AIScript : MonoBehaviour
 
 	public int ability;
 
-	public float targetX = UnityEngine.Random.Range(6.5f * -1, 6.5f);
+	public float targetX;
 
 	public int skip = 1;
 
@@ -26,6 +26,12 @@ public class AIScript : MonoBehaviour
 	public int Player2Score = 0;
 
 	public int levelnumber = 1;
+
+	// Each dropper picks its own first target here; Unity refuses Random in a field initializer.
+	public void Start()
+	{
+		targetX = UnityEngine.Random.Range(6.5f * -1, 6.5f);
+	}
 
 	/// <summary>
 	/// Runs every frame, but only moves or drops while DropScript.currentPlayer is 1, the

@@ -47,10 +47,11 @@ public class MatchTests : Play
 	[Fact]
 	public void TheComputerMovesToItsTargetDropsAndPicksTheNext()
 	{
-		Run("click 400 290");
+		Run("click 400 290", "wait 1");
 		var ai = GameObject.Find("d2").GetComponent<AIScript>();
+		Assert.NotEqual(camera.GetComponent<GUIScript>().Dropper2AI.GetComponent<AIScript>().targetX, ai.targetX);
 		ai.targetX = 3;
-		Run("wait 21", "click 10 10", "wait 10");
+		Run("wait 20", "click 10 10", "wait 10");
 		Assert.Equal(2.2f, X("d2"), 3);
 		Assert.Empty(Cubes("P2"));
 		Run("wait 15");
