@@ -18,9 +18,9 @@ public class DropScript : MonoBehaviour
 	// Forces drop when AI deems so
 	public static int forceDrop = 0;
 	// Checks if to allow value to change
-	public static int iCurseYourForebearers = 0;
+	public static int advanceCubeNumber = 0;
 	// Number given to the next dropped cube
-	public static int growingNumbersOfImpendingDoom = 0;
+	public static int nextCubeNumber = 0;
 
 	public int playerNum;
 
@@ -43,7 +43,7 @@ public class DropScript : MonoBehaviour
 			if (((Input.GetButtonDown("Fire1") && playerNum == 0) || (forceDrop == 1 && playerNum == 1)) && nextTime < Time.time || critTime < Time.time)
 			{
 				lastDropped = UnityEngine.Object.Instantiate(newObject, new Vector3(transform.position.x, 19f, 0f), transform.rotation);
-				RuntimeServices.SetProperty(lastDropped, "name", RuntimeServices.op_Addition("Cube ", growingNumbersOfImpendingDoom.ToString()));
+				RuntimeServices.SetProperty(lastDropped, "name", RuntimeServices.op_Addition("Cube ", nextCubeNumber.ToString()));
 				// Players are 0 and 1, and this toggles between them.
 				currentPlayer = 1 - currentPlayer;
 				critTime = Time.time + 3;
@@ -52,16 +52,16 @@ public class DropScript : MonoBehaviour
 				// clears turnChange2.
 				turnChange1 = 1;
 				turnChange2 = 1;
-				iCurseYourForebearers = 1;
+				advanceCubeNumber = 1;
 				forceDrop = 0;
 			}
 		}
 		// Occurs after both turns pass without a cube being destroyed
-		if (turnChange1 == 0 && turnChange2 == 0 && iCurseYourForebearers == 1)
+		if (turnChange1 == 0 && turnChange2 == 0 && advanceCubeNumber == 1)
 		{
 			// Runs once per drop, and only after both turn flags have been cleared elsewhere.
-			iCurseYourForebearers = 0;
-			growingNumbersOfImpendingDoom++;
+			advanceCubeNumber = 0;
+			nextCubeNumber++;
 		}
 	}
 

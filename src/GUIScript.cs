@@ -425,8 +425,8 @@ public class GUIScript : MonoBehaviour{
 		DropScript.turnChange2=0;
 		DropScript.critTime=Time.time;
 		DropScript.forceDrop=0;
-		DropScript.iCurseYourForebearers = 0;
-		DropScript.growingNumbersOfImpendingDoom = 0;
+		DropScript.advanceCubeNumber = 0;
+		DropScript.nextCubeNumber = 0;
 
 		// Keep this list in step with the list in OnGUI.
 		string[] arr = {"Trim_Char_a_21_1","Trim_Char_b_2_1","Trim_Char_c_3_1","Trim_Char_d_5_1","Trim_Char_g_2_1","Trim_Char_h_9_1","Trim_Char_i_13_1",

@@ -84,7 +84,7 @@ public class ScoreTests : Play
 		Assert.Contains("titles shown: 44 of 58", screen);
 		Assert.DoesNotContain("text t", screen);
 		Assert.All(new[] { "d1", "d2", "t1", "t2", "score" }, name => Assert.Null(GameObject.Find(name)));
-		Assert.Equal((0, 0, 0), (DropScript.currentPlayer, DropScript.turnChange1, DropScript.growingNumbersOfImpendingDoom));
+		Assert.Equal((0, 0, 0), (DropScript.currentPlayer, DropScript.turnChange1, DropScript.nextCubeNumber));
 		GameObject[] cubes = GameObject.FindGameObjectsWithTag("P1");
 		Assert.Equal(12, cubes.Length);
 		Assert.All(cubes, cube => Assert.Null(cube.GetComponent<Rigidbody>()));
