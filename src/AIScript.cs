@@ -30,7 +30,7 @@ public class AIScript : MonoBehaviour
 	// Each dropper picks its own first target here; Unity refuses Random in a field initializer.
 	public void Start()
 	{
-		targetX = UnityEngine.Random.Range(6.5f * -1, 6.5f);
+		targetX = UnityEngine.Random.Range(-6.5f, 6.5f);
 	}
 
 	/// <summary>
@@ -39,16 +39,14 @@ public class AIScript : MonoBehaviour
 	/// </summary>
 	public void Update()
 	{
-		AIScript aIScript = this;
-		int num = DropScript.turnChange2;
-		if (num == 1)
+		if (DropScript.turnChange2 == 1)
 		{
 			DropScript.turnChange2 = 0;
 			// skip flips on every turn change, so a new target is picked only on every second
 			// drop, once per full round.
 			if (skip == 0)
 			{
-				targetX = aIScript.AImove(levelnumber);
+				targetX = AImove(levelnumber);
 				DropScript.forceDrop = 0;
 				skip = 1;
 			}
@@ -59,7 +57,7 @@ public class AIScript : MonoBehaviour
 		}
 		// An exact float comparison works here because the final step below snaps x exactly onto
 		// targetX.
-		if (base.transform.position.x == targetX && DropScript.currentPlayer == 1)
+		if (transform.position.x == targetX && DropScript.currentPlayer == 1)
 		{
 			DropScript.forceDrop = 1;
 			return;
@@ -67,34 +65,31 @@ public class AIScript : MonoBehaviour
 		DropScript.forceDrop = 0;
 		if (DropScript.currentPlayer == 1)
 		{
-			float num2 = targetX - base.transform.position.x;
+			float distance = targetX - transform.position.x;
 			// ability is a speed in units per second. For example, ability 5 at 0.02 s per frame
 			// moves 0.1 units per frame.
-			if (Mathf.Abs(num2) > (float)ability * Time.deltaTime)
+			if (Mathf.Abs(distance) > ability * Time.deltaTime)
 			{
-				if (num2 > 0f)
+				if (distance > 0f)
 				{
-					float x = base.transform.position.x + (float)ability * Time.deltaTime;
-					Vector3 position = base.transform.position;
-					position.x = x;
-					base.transform.position = position;
+					Vector3 position = transform.position;
+					position.x += ability * Time.deltaTime;
+					transform.position = position;
 				}
 				else
 				{
-					float x2 = base.transform.position.x - (float)ability * Time.deltaTime;
-					Vector3 position2 = base.transform.position;
-					position2.x = x2;
-					base.transform.position = position2;
+					Vector3 position = transform.position;
+					position.x -= ability * Time.deltaTime;
+					transform.position = position;
 				}
 			}
 			else
 			{
 				// When within one step of the target, snap to it so the equality check above can
 				// start the drop.
-				float x3 = targetX;
-				Vector3 position3 = base.transform.position;
-				position3.x = x3;
-				base.transform.position = position3;
+				Vector3 position = transform.position;
+				position.x = targetX;
+				transform.position = position;
 			}
 		}
 	}
@@ -105,30 +100,29 @@ public class AIScript : MonoBehaviour
 	/// </summary>
 	public int AImove(object level)
 	{
-		float num = 1.6f;
-		float num2 = 2.5f;
+		float levelXpos = 1.6f;
+		float levelRad = 2.5f;
 		int result = 0;
-		int num3 = 0;
-		int num4 = 0;
+		int zoneTarget = 0;
+		int reachTarget = 0;
 		// YOU CAN CHANGE THE ODDS BELOW
-		int num5 = UnityEngine.Random.Range(1, 5);
-		object obj = level;
-		if (RuntimeServices.EqualityOperator(obj, 1))
+		int odds = UnityEngine.Random.Range(1, 5);
+		if (RuntimeServices.EqualityOperator(level, 1))
 		{
 			// The cast truncates: 1.6 becomes 1 and 2.5 becomes 2, so level 1 aims around x 1 with
 			// radius 2.
-			xpos = (int)num;
-			rad = (int)num2;
+			xpos = (int)levelXpos;
+			rad = (int)levelRad;
 			Player1Reach = 0;
 			Player2Reach = 0;
-		} else if (RuntimeServices.EqualityOperator(obj, 2))
+		} else if (RuntimeServices.EqualityOperator(level, 2))
 		{
 			xpos = 0;
 			rad = 0;
 			Player1Reach = 0;
 			Player2Reach = 0;
 		}
-		else if (RuntimeServices.EqualityOperator(obj, 3))
+		else if (RuntimeServices.EqualityOperator(level, 3))
 		{
 			xpos = 0;
 			rad = 0;
@@ -140,21 +134,21 @@ public class AIScript : MonoBehaviour
 		// The range used depends on whether player 1 is behind player 2.
 		if (Player1Score < Player2Score)
 		{
-			num3 = UnityEngine.Random.Range(xpos - rad - UnityEngine.Random.Range(1, 10) / 10, xpos + rad + UnityEngine.Random.Range(1, 20) / 10);
-			num4 = UnityEngine.Random.Range(Player1Reach - UnityEngine.Random.Range(1, 10) / 10, Player1Reach + UnityEngine.Random.Range(1, 20) / 10);
+			zoneTarget = UnityEngine.Random.Range(xpos - rad - UnityEngine.Random.Range(1, 10) / 10, xpos + rad + UnityEngine.Random.Range(1, 20) / 10);
+			reachTarget = UnityEngine.Random.Range(Player1Reach - UnityEngine.Random.Range(1, 10) / 10, Player1Reach + UnityEngine.Random.Range(1, 20) / 10);
 		}
 		else
 		{
-			num3 = UnityEngine.Random.Range(xpos - rad + UnityEngine.Random.Range(1, 10) / 10, xpos + rad - UnityEngine.Random.Range(1, 10) / 10);
-			num4 = UnityEngine.Random.Range(Player2Reach + UnityEngine.Random.Range(1, 10) / 10, Player2Reach - UnityEngine.Random.Range(1, 10) / 10);
+			zoneTarget = UnityEngine.Random.Range(xpos - rad + UnityEngine.Random.Range(1, 10) / 10, xpos + rad - UnityEngine.Random.Range(1, 10) / 10);
+			reachTarget = UnityEngine.Random.Range(Player2Reach + UnityEngine.Random.Range(1, 10) / 10, Player2Reach - UnityEngine.Random.Range(1, 10) / 10);
 		}
-		if (num5 > 5)
+		if (odds > 5)
 		{
-			result = num4;
+			result = reachTarget;
 		}
 		else
 		{
-			result = num3;
+			result = zoneTarget;
 		}
 		return result;
 	}
