@@ -26,7 +26,7 @@ public class ColorChangerScript : MonoBehaviour
 
 	public void Update()
 	{
-		if (timer != 0 && Time.time > (float)timer)
+		if (timer != 0 && Time.time > timer)
 		{
 			UnityEngine.Object.Destroy(this);
 		}
@@ -44,8 +44,8 @@ public class ColorChangerScript : MonoBehaviour
 		{
 			// Replaces the touched opposing cube with a copy of this one at the same position and
 			// rotation.
-			object obj = UnityEngine.Object.Instantiate(self, cInfo.gameObject.transform.position, cInfo.gameObject.transform.rotation);
-			UnityEngine.Object.Destroy((UnityEngine.Object)RuntimeServices.Coerce(cInfo.gameObject, typeof(UnityEngine.Object)));
+			UnityEngine.Object.Instantiate(self, cInfo.gameObject.transform.position, cInfo.gameObject.transform.rotation);
+			UnityEngine.Object.Destroy(cInfo.gameObject);
 		}
 		if (RuntimeServices.EqualityOperator(cInfo.gameObject.tag, "Null Change"))
 		{

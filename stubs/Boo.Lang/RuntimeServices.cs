@@ -16,11 +16,6 @@ namespace Boo.Lang.Runtime
 			return Equals(lhs, rhs);
 		}
 
-		public static object Coerce(object value, Type toType)
-		{
-			return value == null || toType.IsInstanceOfType(value) ? value : Convert.ChangeType(value, toType);
-		}
-
 		public static object SetProperty(object target, string name, object value)
 		{
 			var property = target.GetType().GetProperty(name);
