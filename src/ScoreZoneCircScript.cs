@@ -14,7 +14,7 @@ public class ScoreZoneCircScript : MonoBehaviour
 	
 	public static int rad = 4;
 	
-	public static float degToRad = 3.1415927f / 180;
+	public static float degToRad = Mathf.PI / 180;
 	
 	public int p1score;
 	

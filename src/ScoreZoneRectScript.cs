@@ -12,7 +12,7 @@ public class ScoreZoneRectScript : MonoBehaviour
 	
 	public int sizeY;
 	
-	public static float degToRad = 3.1415927f / 180;
+	public static float degToRad = Mathf.PI / 180;
 	
 	public int rot;
 	

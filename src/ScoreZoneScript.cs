@@ -22,7 +22,7 @@ public class ScoreZoneScript : MonoBehaviour
 	
 	public static int validScore = 0;
 	
-	public static float degToRad = 3.1415927f / 180;
+	public static float degToRad = Mathf.PI / 180;
 	
 	public int posX;
 	

@@ -49,6 +49,8 @@ namespace UnityEngine
 
 	public static class Mathf
 	{
+		public const float PI = (float)System.Math.PI;
+
 		public static float Abs(float f) => System.Math.Abs(f);
 
 		public static float Round(float f) => System.MathF.Round(f);
