@@ -10,12 +10,9 @@ public class ZFix : MonoBehaviour
 	{
 		// Pins the piece to the z=0 plane and removes x and y rotation so pieces stay in the 2D
 		// play plane.
-		var fixedZ = 0;
-		transform.position = new Vector3(transform.position.x, transform.position.y, fixedZ);
-		var fixedRotX = 0;
-		transform.eulerAngles = new Vector3(fixedRotX, transform.eulerAngles.y, transform.eulerAngles.z);
-		var fixedRotY = 0;
-		transform.eulerAngles = new Vector3(transform.eulerAngles.x, fixedRotY, transform.eulerAngles.z);
+		transform.position = new Vector3(transform.position.x, transform.position.y, 0);
+		transform.eulerAngles = new Vector3(0, transform.eulerAngles.y, transform.eulerAngles.z);
+		transform.eulerAngles = new Vector3(transform.eulerAngles.x, 0, transform.eulerAngles.z);
 		// A piece above height 19 ends the game: the cursor shows and final scores display until a
 		// click.
 		if (transform.position.y > 19)
