@@ -41,18 +41,18 @@ public class ScoreZoneCircScript : MonoBehaviour
 		GameObject[] p2Obj = GameObject.FindGameObjectsWithTag("P2");
 		var p1count = 0;
 		var p2count = 0;
-		foreach (var ua in p1Obj)
+		foreach (var p1cube in p1Obj)
 		{
 			// Strict less-than: a piece exactly on the circle edge is not counted. Only x and y
 			// are measured; z is ignored.
-			if (Mathf.Sqrt(Mathf.Pow(ua.transform.position.x - posX, 2) + Mathf.Pow(ua.transform.position.y - posY, 2)) < rad)
+			if (Mathf.Sqrt(Mathf.Pow(p1cube.transform.position.x - posX, 2) + Mathf.Pow(p1cube.transform.position.y - posY, 2)) < rad)
 			{
 				p1count++;
 			}
 		}
-		foreach (var ub in p2Obj)
+		foreach (var p2cube in p2Obj)
 		{
-			if (Mathf.Sqrt(Mathf.Pow(ub.transform.position.x - posX, 2) + Mathf.Pow(ub.transform.position.y - posY, 2)) < rad)
+			if (Mathf.Sqrt(Mathf.Pow(p2cube.transform.position.x - posX, 2) + Mathf.Pow(p2cube.transform.position.y - posY, 2)) < rad)
 			{
 				p2count++;
 			}

@@ -48,19 +48,19 @@ public class ScoreZoneRectScript : MonoBehaviour
 		GameObject[] p2Obj = GameObject.FindGameObjectsWithTag("P2");
 		var p1count = 0;
 		var p2count = 0;
-		foreach (var ua in p1Obj)
+		foreach (var p1cube in p1Obj)
 		{
 			// Half the size each side of centre, as the zone is drawn: sizeY 5 gives 2.5.
-			if (ua.transform.position.x < posX + sizeX / 2f)
+			if (p1cube.transform.position.x < posX + sizeX / 2f)
 			{
 				// All four bounds are strict, so pieces lying exactly on an edge are excluded.
-				if (ua.transform.position.x > posX - sizeX / 2f)
+				if (p1cube.transform.position.x > posX - sizeX / 2f)
 				{
 					// Rotation set in Start is not used here; the count is always an axis-aligned
 					// box in world x and y.
-					if (ua.transform.position.y < posY + sizeY / 2f)
+					if (p1cube.transform.position.y < posY + sizeY / 2f)
 					{
-						if (ua.transform.position.y > posY - sizeY / 2f)
+						if (p1cube.transform.position.y > posY - sizeY / 2f)
 						{
 							p1count++;
 						}
@@ -68,15 +68,15 @@ public class ScoreZoneRectScript : MonoBehaviour
 				}
 			}
 		}
-		foreach (var ub in p2Obj)
+		foreach (var p2cube in p2Obj)
 		{
-			if (ub.transform.position.x < posX + sizeX / 2f)
+			if (p2cube.transform.position.x < posX + sizeX / 2f)
 			{
-				if (ub.transform.position.x > posX - sizeX / 2f)
+				if (p2cube.transform.position.x > posX - sizeX / 2f)
 				{
-					if (ub.transform.position.y < posY + sizeY / 2f)
+					if (p2cube.transform.position.y < posY + sizeY / 2f)
 					{
-						if (ub.transform.position.y > posY - sizeY / 2f)
+						if (p2cube.transform.position.y > posY - sizeY / 2f)
 						{
 							p2count++;
 						}

@@ -101,16 +101,16 @@ public class ScoreZoneScript : MonoBehaviour
 	{
 		var p1count = 0;
 		var p2count = 0;
-		foreach (var ua in (GameObject[])p1cubes)
+		foreach (var p1cube in (GameObject[])p1cubes)
 		{
-			if (Mathf.Sqrt(Mathf.Pow(ua.transform.position.x - posX_c, 2) + Mathf.Pow(ua.transform.position.y - posY_c, 2)) < rad)
+			if (Mathf.Sqrt(Mathf.Pow(p1cube.transform.position.x - posX_c, 2) + Mathf.Pow(p1cube.transform.position.y - posY_c, 2)) < rad)
 			{
 				p1count++;
 			}
 		}
-		foreach (var ub in (GameObject[])p2cubes)
+		foreach (var p2cube in (GameObject[])p2cubes)
 		{
-			if (Mathf.Sqrt(Mathf.Pow(ub.transform.position.x - posX_c, 2) + Mathf.Pow(ub.transform.position.y - posY_c, 2)) < rad)
+			if (Mathf.Sqrt(Mathf.Pow(p2cube.transform.position.x - posX_c, 2) + Mathf.Pow(p2cube.transform.position.y - posY_c, 2)) < rad)
 			{
 				p2count++;
 			}
@@ -139,17 +139,17 @@ public class ScoreZoneScript : MonoBehaviour
 	{
 		var p1count = 0;
 		var p2count = 0;
-		foreach (var ua in (GameObject[])p1cubes)
+		foreach (var p1cube in (GameObject[])p1cubes)
 		{
 			// Half the size each side of centre, as the zone is drawn; strict on all edges.
-			if (ua.transform.position.x < posX + sizeX / 2f && ua.transform.position.x > posX - sizeX / 2f && ua.transform.position.y < posY + sizeY / 2f && ua.transform.position.y > posY - sizeY / 2f)
+			if (p1cube.transform.position.x < posX + sizeX / 2f && p1cube.transform.position.x > posX - sizeX / 2f && p1cube.transform.position.y < posY + sizeY / 2f && p1cube.transform.position.y > posY - sizeY / 2f)
 			{
 				p1count++;
 			}
 		}
-		foreach (var ub in (GameObject[])p2cubes)
+		foreach (var p2cube in (GameObject[])p2cubes)
 		{
-			if (ub.transform.position.x < posX + sizeX / 2f && ub.transform.position.x > posX - sizeX / 2f && ub.transform.position.y < posY + sizeY / 2f && ub.transform.position.y > posY - sizeY / 2f)
+			if (p2cube.transform.position.x < posX + sizeX / 2f && p2cube.transform.position.x > posX - sizeX / 2f && p2cube.transform.position.y < posY + sizeY / 2f && p2cube.transform.position.y > posY - sizeY / 2f)
 			{
 				p2count++;
 			}
